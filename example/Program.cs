@@ -40,25 +40,19 @@ while ((line = Console.ReadLine()) != null)
     {
         press();
         scene.Frame();
+        Console.WriteLine(scene.Status());
     }
     else if (line.StartsWith("wait ") && double.TryParse(line.Substring(5), NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
+    {
         scene.Frames(seconds);
+        Console.WriteLine(scene.Status());
+    }
     else if (line.StartsWith("digits "))
-    {
         Console.WriteLine(digits.Type(line.Substring(7)));
-        continue;
-    }
     else if (line.StartsWith("phone "))
-    {
         Console.WriteLine(phone.Type(line.Substring(6)));
-        continue;
-    }
     else
-    {
         Console.WriteLine($"unknown command: {line}");
-        continue;
-    }
-    Console.WriteLine(scene.Status());
 }
 
 /// <summary>An input field with a custom validator, typed into a character at a time as TMP_InputField does.</summary>

@@ -51,8 +51,11 @@ public class Scene
             Frame();
     }
 
+    /// <summary>The index of the flag that is true in VibrateFunction.</summary>
+    public int Index => Array.IndexOf(Manager.VibrateFunction, true);
+
     public string Status() =>
-        $"label={Manager.tex.text} index={Array.IndexOf(Manager.VibrateFunction, true)} vibrations={Handheld.VibrateCount}" +
+        $"label={Manager.tex.text} index={Index} vibrations={Handheld.VibrateCount}" +
         $" vibrate={OnOff(Manager.VibrateButton)} credits={OnOff(Manager.creditsbutton)} alt={OnOff(AltButton)}" +
         $" altsprite={(Manager.Altbutton.sprite == Tick ? "tick" : "cross")}" +
         $" lock1={Lock(Manager.Lock1Button)} lock2={Lock(Manager.Lock2Button)} lock3={Lock(Manager.Lock3Button)}";

@@ -137,22 +137,27 @@ namespace UnityEngine
         public Material material { get; } = new Material();
     }
 
-    /// <summary>Keeps what is set on it; there is no renderer here to read it.</summary>
+    /// <summary>Nothing renders here, so the shader settings go nowhere; only color is kept.</summary>
     public class Material
     {
-        private readonly Dictionary<string, float> values = new Dictionary<string, float>();
-        private readonly HashSet<string> keywords = new HashSet<string>();
-
         public Color color = Color.white;
         public int renderQueue;
 
-        public void SetFloat(string name, float value) => values[name] = value;
+        public void SetFloat(string name, float value)
+        {
+        }
 
-        public void SetInt(string name, int value) => values[name] = value;
+        public void SetInt(string name, int value)
+        {
+        }
 
-        public void EnableKeyword(string keyword) => keywords.Add(keyword);
+        public void EnableKeyword(string keyword)
+        {
+        }
 
-        public void DisableKeyword(string keyword) => keywords.Remove(keyword);
+        public void DisableKeyword(string keyword)
+        {
+        }
     }
 }
 

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -12,13 +11,12 @@ public class VibrateManagerTests
 
     public VibrateManagerTests() => scene.Frame();
 
-    private int Index => System.Array.IndexOf(Manager.VibrateFunction, true);
-
     [Fact]
     public void StartSelectsOffAndKeepsTheScreenAwake()
     {
         Assert.Equal("0", Manager.tex.text);
-        Assert.Equal(new[] { 0 }, Enumerable.Range(0, 21).Where(i => Manager.VibrateFunction[i]));
+        Assert.Single(Manager.VibrateFunction, flag => flag);
+        Assert.Equal(0, scene.Index);
         Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
     }
 
@@ -26,16 +24,16 @@ public class VibrateManagerTests
     public void PresetsStepAndWrapAtBothEnds()
     {
         Manager.btnClick();
-        Assert.Equal(1, Index);
+        Assert.Equal(1, scene.Index);
         for (int i = 1; i < 20; i++)
             Manager.btnClick();
-        Assert.Equal(20, Index);
+        Assert.Equal(20, scene.Index);
         Manager.NextImage();
         Manager.btnClick();
-        Assert.Equal(0, Index);
+        Assert.Equal(0, scene.Index);
         Manager.PreviousImage();
         Manager.btnClick();
-        Assert.Equal(20, Index);
+        Assert.Equal(20, scene.Index);
         Assert.Single(Manager.VibrateFunction, flag => flag);
     }
 
