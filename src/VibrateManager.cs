@@ -73,6 +73,11 @@ public class VibrateManager : MonoBehaviour
     /// it, so pulses alternate with silent runs.
     /// </summary>
     private bool vibe = true;//initialization - only once 
+    /// <summary>
+    /// The run of VibrateFunct in progress, or null: Update starts a run only when none is going,
+    /// and a change of preset or table stops it so that the new one starts on the next frame.
+    /// </summary>
+    private Coroutine cycle;
     private void Start()
     {
         // Index 0 (off) is selected first, matching noClick's starting value of 0.
@@ -90,7 +95,7 @@ public class VibrateManager : MonoBehaviour
     }
     private void Update()
     {
-        StartCoroutine(VibrateFunct());
+        if (cycle == null) cycle = StartCoroutine(VibrateFunct());
         // Reduces to "at least one lock is on": the buttons re-enable only when all three locks
         // are off.
         if (LockScreen1 == true && LockScreen2 == true && LockScreen3 == true || (LockScreen1 == true || LockScreen2 == true || LockScreen3 == true))
@@ -954,7 +959,7 @@ public class VibrateManager : MonoBehaviour
                 }
             }
         }
-
+        cycle = null;
     }
     /// <summary>
     /// Toggles lock 1. Locking fades its icon from AlphaMax down to 0.5, unlocking fades it back
@@ -1024,6 +1029,8 @@ public class VibrateManager : MonoBehaviour
     /// </summary>
     public void Alternatevibrate()
     {
+        if (cycle != null) StopCoroutine(cycle);
+        cycle = null;
         Alt = !Alt;
         if (Alt == true)
         {
@@ -1042,6 +1049,8 @@ public class VibrateManager : MonoBehaviour
     /// </summary>
     public void btnClick()
     {
+        if (cycle != null) StopCoroutine(cycle);
+        cycle = null;
         if (Next == true)
         {
             // Clear the old flag before moving, so only one preset stays selected.

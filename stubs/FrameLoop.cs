@@ -7,19 +7,20 @@ using System.Reflection;
 
 namespace UnityEngine
 {
+    /// <summary>A running coroutine, as StartCoroutine hands it out.</summary>
+    public sealed class Coroutine
+    {
+        internal IEnumerator body;
+        internal int frame;
+        internal bool endOfFrame;
+        internal double resumeAt;
+    }
+
     public static class FrameLoop
     {
-        private sealed class Routine
-        {
-            public IEnumerator body;
-            public int frame;
-            public bool endOfFrame;
-            public double resumeAt;
-        }
-
         private static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         private static readonly List<MonoBehaviour> notStarted = new List<MonoBehaviour>();
-        private static readonly List<Routine> routines = new List<Routine>();
+        private static readonly List<Coroutine> routines = new List<Coroutine>();
         private static double time;
         private static int frame;
 
@@ -64,7 +65,14 @@ namespace UnityEngine
             Call(behaviour, "Awake");
         }
 
-        internal static void Start(IEnumerator body) => Step(new Routine { body = body });
+        internal static Coroutine Start(IEnumerator body)
+        {
+            var routine = new Coroutine { body = body };
+            Step(routine);
+            return routine;
+        }
+
+        internal static void Stop(Coroutine routine) => routines.Remove(routine);
 
         // Awake, Start and Update may be private, so they are found by reflection, as Unity does.
         private static void Call(MonoBehaviour behaviour, string name) =>
@@ -72,7 +80,7 @@ namespace UnityEngine
                 .GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)
                 ?.Invoke(behaviour, null);
 
-        private static void Step(Routine routine)
+        private static void Step(Coroutine routine)
         {
             if (!routine.body.MoveNext())
                 return;
@@ -84,7 +92,7 @@ namespace UnityEngine
 
         // Only the routines waiting when the pass begins are resumed; what they yield waits for a
         // later pass.
-        private static void Resume(Predicate<Routine> due)
+        private static void Resume(Predicate<Coroutine> due)
         {
             var ready = routines.FindAll(due);
             routines.RemoveAll(due);

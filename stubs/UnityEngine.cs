@@ -42,7 +42,10 @@ namespace UnityEngine
     public class MonoBehaviour : Component
     {
         /// <summary>Runs the routine at once up to its first yield; the frame loop resumes it.</summary>
-        public void StartCoroutine(IEnumerator routine) => FrameLoop.Start(routine);
+        public Coroutine StartCoroutine(IEnumerator routine) => FrameLoop.Start(routine);
+
+        /// <summary>The coroutine is not resumed again.</summary>
+        public void StopCoroutine(Coroutine coroutine) => FrameLoop.Stop(coroutine);
     }
 
     public static class Time

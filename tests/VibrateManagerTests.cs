@@ -57,7 +57,11 @@ public class VibrateManagerTests
         Manager.btnClick();
         scene.Frame();
         Assert.Equal("0.5", Manager.tex.text);
-        Assert.Matches(@"x+\.+x+\.+", VibrationsOverOneSecond());
+        // One cycle at a time: a single frame of vibration, then at least the 0.1 s of a loud and a
+        // silent run at 0.05 s.
+        var frames = VibrationsOverOneSecond();
+        Assert.Matches(@"x\.+x", frames);
+        Assert.DoesNotMatch(@"x\.{0,4}x", frames);
     }
 
     [Fact]
@@ -71,6 +75,10 @@ public class VibrateManagerTests
         scene.Frame();
         Assert.Equal("11.5", Manager.tex.text);
         Assert.Same(scene.Tick, Manager.Altbutton.sprite);
+        // A step shows at once, though the run for index 2 waits 1.5 s.
+        Manager.btnClick();
+        scene.Frame();
+        Assert.Equal("12", Manager.tex.text);
         Manager.Alternatevibrate();
         Assert.Same(scene.Cross, Manager.Altbutton.sprite);
     }
